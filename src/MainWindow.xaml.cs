@@ -426,6 +426,10 @@ namespace Ultra_Presenter
                     LoadWaiting();
                 }
             }
+            else
+            {
+                LoadWaiting();
+            }
         }
 
         /// <summary>
@@ -725,8 +729,12 @@ namespace Ultra_Presenter
 
         private void BtnRemoveURLList_Click(object sender, RoutedEventArgs e)
         {
-            // The index passed on is -1 when no row is selected.
+            // Nothing is removed when no row is selected (SelectedIndex -1).
             int i = dgURLsDashboadr.SelectedIndex;
+            if (i < 0)
+            {
+                return;
+            }
 
             switch (txtRegion.Text.Trim())
             {
