@@ -340,8 +340,8 @@ namespace Ultra_Presenter
 
         /// <summary>
         /// Advances to the next dashboard in the timeline and restarts its panel timers. When the
-        /// list is exhausted, it rewinds instead. The first dashboard then appears on the following
-        /// tick, after the last dashboard's interval has run once more.
+        /// list is exhausted, it rewinds instead, and the first dashboard appears on the next tick,
+        /// 1 ms later.
         /// </summary>
         void ShowDashboards()
         {
@@ -535,6 +535,7 @@ namespace Ultra_Presenter
                 // endlessly. With an empty timeline, this branch runs on every tick and nothing is
                 // ever shown.
                 dashBoardMovieEnumerator.Reset();
+                dashBoardMotion.Interval = TimeSpan.FromMilliseconds(1);
             }
 
             // Asks WPF to redraw the window after the visibility changes.
