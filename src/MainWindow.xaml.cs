@@ -405,11 +405,12 @@ namespace Ultra_Presenter
             {
                 try
                 {
-                    // The controls and lists are reset first, then the project field is replaced
-                    // by the file's content. Done the other way round, the reset would discard the
-                    // loaded project.
+                    // The file is read first, so one that fails to read or parse leaves the
+                    // current project as it was. The controls and lists are reset next, and only
+                    // then is the project field replaced, as the reset would discard it.
+                    Project opened = SerializationHelper.Deserialize(ofd.FileName);
                     InitializeNewProject();
-                    project = SerializationHelper.Deserialize(ofd.FileName);
+                    project = opened;
                     txtProjectPath.Text = ofd.FileName;
 
                     LoadProject();

@@ -51,7 +51,8 @@ namespace Ultra_Presenter
         DispatcherTimer quadrantDMotion = new DispatcherTimer();
 
         /// <summary>
-        /// Position of the next URL in each panel's list. It wraps to 0 after the last entry.
+        /// Position of the next URL in each panel's list. It wraps to 0 after the last entry, and
+        /// ShowDashboards sets it back to 0 for each new dashboard.
         /// </summary>
         int indexQA = 0;
         int indexQB = 0;
@@ -371,6 +372,12 @@ namespace Ultra_Presenter
 
                 quadrantDMotion.IsEnabled = false;
                 quadrantDMotion.Stop();
+
+                // Each panel starts the new dashboard at its first URL.
+                indexQA = 0;
+                indexQB = 0;
+                indexQC = 0;
+                indexQD = 0;
 
                 switch (dbw.Dashboard.Name)
                 {
