@@ -629,21 +629,21 @@ namespace Ultra_Presenter
             // Only the quadrants each layout has are wired: L1 A to D, L2 A, L3 A to C, L4 A and
             // B, L5 A and B, L6 A to C. Any new quadrant also needs a case in both the add and
             // remove switches.
-            L1.ChangedA += new MouseLeftButtonUpEventHandler(L1_ChangedA);
-            L1.ChangedB += new MouseLeftButtonUpEventHandler(L1_ChangedB);
-            L1.ChangedC += new MouseLeftButtonUpEventHandler(L1_ChangedC);
-            L1.ChangedD += new MouseLeftButtonUpEventHandler(L1_ChangedD);
-            L2.ChangedA += new MouseLeftButtonUpEventHandler(L2_ChangedA);
-            L3.ChangedA += new MouseLeftButtonUpEventHandler(L3_ChangedA);
-            L3.ChangedB += new MouseLeftButtonUpEventHandler(L3_ChangedB);
-            L3.ChangedC += new MouseLeftButtonUpEventHandler(L3_ChangedC);
-            L4.ChangedA += new MouseLeftButtonUpEventHandler(L4_ChangedA);
-            L4.ChangedB += new MouseLeftButtonUpEventHandler(L4_ChangedB);
-            L5.ChangedA += new MouseLeftButtonUpEventHandler(L5_ChangedA);
-            L5.ChangedB += new MouseLeftButtonUpEventHandler(L5_ChangedB);
-            L6.ChangedA += new MouseLeftButtonUpEventHandler(L6_ChangedA);
-            L6.ChangedB += new MouseLeftButtonUpEventHandler(L6_ChangedB);
-            L6.ChangedC += new MouseLeftButtonUpEventHandler(L6_ChangedC);
+            L1.ChangedA += new MouseButtonEventHandler(L1_ChangedA);
+            L1.ChangedB += new MouseButtonEventHandler(L1_ChangedB);
+            L1.ChangedC += new MouseButtonEventHandler(L1_ChangedC);
+            L1.ChangedD += new MouseButtonEventHandler(L1_ChangedD);
+            L2.ChangedA += new MouseButtonEventHandler(L2_ChangedA);
+            L3.ChangedA += new MouseButtonEventHandler(L3_ChangedA);
+            L3.ChangedB += new MouseButtonEventHandler(L3_ChangedB);
+            L3.ChangedC += new MouseButtonEventHandler(L3_ChangedC);
+            L4.ChangedA += new MouseButtonEventHandler(L4_ChangedA);
+            L4.ChangedB += new MouseButtonEventHandler(L4_ChangedB);
+            L5.ChangedA += new MouseButtonEventHandler(L5_ChangedA);
+            L5.ChangedB += new MouseButtonEventHandler(L5_ChangedB);
+            L6.ChangedA += new MouseButtonEventHandler(L6_ChangedA);
+            L6.ChangedB += new MouseButtonEventHandler(L6_ChangedB);
+            L6.ChangedC += new MouseButtonEventHandler(L6_ChangedC);
 
         }
 

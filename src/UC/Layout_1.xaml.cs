@@ -31,13 +31,13 @@ namespace Ultra_Presenter.UC
 
         #region Public Events
 
-        public event MouseLeftButtonUpEventHandler ChangedA;
+        public event MouseButtonEventHandler ChangedA;
 
-        public event MouseLeftButtonUpEventHandler ChangedB;
+        public event MouseButtonEventHandler ChangedB;
 
-        public event MouseLeftButtonUpEventHandler ChangedC;
+        public event MouseButtonEventHandler ChangedC;
 
-        public event MouseLeftButtonUpEventHandler ChangedD;
+        public event MouseButtonEventHandler ChangedD;
 
         #endregion
 

@@ -16,7 +16,7 @@ namespace Ultra_Presenter.UC {
         /// Raised on left-button release over area A; the sender is this control, not the border
         /// that was clicked.
         /// </summary>
-        public event MouseLeftButtonUpEventHandler ChangedA;
+        public event MouseButtonEventHandler ChangedA;
 
         /// <summary>
         /// Working list behind quadrantA.Urls; the array is rebuilt from it after every add or

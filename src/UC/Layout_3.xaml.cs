@@ -32,9 +32,9 @@ namespace Ultra_Presenter.UC
         /// Raised when the left button is released over area A (top left), B (top right) or C (the
         /// bottom row, spanning both columns). The sender is this control, not the border.
         /// </summary>
-        public event MouseLeftButtonUpEventHandler ChangedA;
-        public event MouseLeftButtonUpEventHandler ChangedB;
-        public event MouseLeftButtonUpEventHandler ChangedC;
+        public event System.Windows.Input.MouseButtonEventHandler ChangedA;
+        public event System.Windows.Input.MouseButtonEventHandler ChangedB;
+        public event System.Windows.Input.MouseButtonEventHandler ChangedC;
 
         #endregion
 

@@ -14,8 +14,8 @@ namespace Ultra_Presenter.UC
     public partial class Layout_5 : UserControl
     {
         //Eventos
-        public event MouseLeftButtonUpEventHandler ChangedA;
-        public event MouseLeftButtonUpEventHandler ChangedB;
+        public event MouseButtonEventHandler ChangedA;
+        public event MouseButtonEventHandler ChangedB;
 
         //URL lists
         List<Url> urlQuadrantA;
@@ -182,13 +182,13 @@ namespace Ultra_Presenter.UC
         {
             // Copying the event to a local first keeps a handler removed on another thread from
             // causing a null call; the sender is the whole control, not the clicked Border.
-            MouseLeftButtonUpEventHandler handler = ChangedA;
+            MouseButtonEventHandler handler = ChangedA;
             if (handler != null) handler(this, e);
         }
 
         private void L5B_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            MouseLeftButtonUpEventHandler handler = ChangedB;
+            MouseButtonEventHandler handler = ChangedB;
             if (handler != null) handler(this, e);
         }
 

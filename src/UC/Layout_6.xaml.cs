@@ -15,9 +15,9 @@ namespace Ultra_Presenter.UC {
         /// <summary>
         /// One event per area, each raised on left-button release over that area's border.
         /// </summary>
-        public event MouseLeftButtonUpEventHandler ChangedA;
-        public event MouseLeftButtonUpEventHandler ChangedB;
-        public event MouseLeftButtonUpEventHandler ChangedC;
+        public event MouseButtonEventHandler ChangedA;
+        public event MouseButtonEventHandler ChangedB;
+        public event MouseButtonEventHandler ChangedC;
 
         List<Url> urlQuadrantA = null;
         List<Url> urlQuadrantB = null;
