@@ -378,8 +378,7 @@ namespace Ultra_Presenter
                     // The stored name must be an assembly-qualified or same-assembly type name for
                     // Type.GetType to resolve it. Each entry recreates one layout control for the
                     // timeline picture.
-                    var ObjectType = Type.GetType(d.Name);
-                    var o = Activator.CreateInstance(ObjectType);
+                    var o = Activator.CreateInstance(Type.GetType(d.Name));
 
                     lstLayouts.Add(o);
                     lstPicture.ItemsSource = null;
@@ -896,16 +895,14 @@ namespace Ultra_Presenter
             {
                 foreach (Dashboard d in project.TimeLine.Dashboards)
                 {
-                    var ObjectType = Type.GetType(d.Name);
-                    var o = Activator.CreateInstance(ObjectType);
+                    var o = Activator.CreateInstance(Type.GetType(d.Name));
 
                     textblock = new TextBlock();
-                    string txt = GetDashboardSummary(d);
                     // Each summary block is fixed at 100 by 100 so that all blocks line up along
                     // the path.
                     textblock.Width = 100;
                     textblock.Height = 100;
-                    textblock.Text = txt;
+                    textblock.Text = GetDashboardSummary(d);
 
                     listBoard.Add(o);
                     listTextblock.Add(textblock);
