@@ -179,8 +179,8 @@ namespace Ultra_Presenter.UC {
         /// <returns></returns>
         public int GetTotalTime() {
             // Areas play side by side, so the rotation lasts as long as the longest area. Example:
-            // A = 10+20, B = 15, C empty gives Max(30, 15, 0) = 30. Sums overflow silently past
-            // int.MaxValue.
+            // A = 10+20, B = 15, C empty gives Max(30, 15, 0) = 30. A sum past int.MaxValue
+            // throws OverflowException.
             return new List<int>{
                 urlQuadrantA.Sum(x => x.Time),
                 urlQuadrantB.Sum(x => x.Time),
