@@ -413,23 +413,17 @@ namespace Ultra_Presenter
                     txtProjectPath.Text = ofd.FileName;
 
                     LoadProject();
-
-                    // On success the overlay is toggled off here; the catch toggles it off on
-                    // failure.
-                    LoadWaiting();
                 }
                 catch (Exception ex)
                 {
                     // Any read or parse error is shown as a warning instead of ending the
                     // application.
                     MessageBox.Show(this, ex.Message, Properties.Resources.SysName, MessageBoxButton.OK, MessageBoxImage.Warning);
-                    LoadWaiting();
                 }
             }
-            else
-            {
-                LoadWaiting();
-            }
+            // One toggle for every outcome (opened, failed or cancelled) hides the overlay again,
+            // as in BtnSave_Click.
+            LoadWaiting();
         }
 
         /// <summary>
